@@ -6,7 +6,7 @@ using NLog;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WK.Libraries.HotkeyListenerNS;
+using ELDETEC.Libraries.HotkeyListenerNS;
 using UtilsLib;
 
 #endregion using

@@ -136,7 +136,7 @@ namespace ELDETEC.Apps.CamStudio.Views {
         /// The area is the window minus 5 px on each side, 5 px at the top and 50 px at the bottom,
         /// so an 800 x 600 window gives 790 x 545.
         /// </summary>
-        Size GetAreaSize() {
+        public Size GetAreaSize() {
             var size = Size;
 
             var location = Location;
@@ -149,15 +149,16 @@ namespace ELDETEC.Apps.CamStudio.Views {
         }
 
         /// <summary>
-        /// Subtracts the same margins from the requested size, so entering 800 x 600 makes the
-        /// window 790 x 545. Location cancels out of the result.
+        /// Adds the same margins to the requested size, so entering 800 x 600 makes the window
+        /// 810 x 655, whose area GetAreaSize measures as 800 x 600. Location cancels out of the
+        /// result.
         /// </summary>
         void SetAreaSize(Size size) {
             var location = Location;
-            var leftBorderCenterX = location.X + 5;
-            var topBorderCenterY = location.Y + 5;
-            var rightBorderCenterX = location.X + size.Width - 5;
-            var bottomBorderCenterY = location.Y + size.Height - 50;
+            var leftBorderCenterX = location.X - 5;
+            var topBorderCenterY = location.Y - 5;
+            var rightBorderCenterX = location.X + size.Width + 5;
+            var bottomBorderCenterY = location.Y + size.Height + 50;
 
             Size = new Size(rightBorderCenterX - leftBorderCenterX, bottomBorderCenterY - topBorderCenterY);
         }

@@ -50,9 +50,9 @@ namespace ELDETEC.Apps.CamStudio.Views
         {
             try
             {
-                Show();
+                // Not shown first: under Mono a form shown before ShowDialog stays disabled in the
+                // dialog, so closing it by hand would be ignored.
                 Opacity = 0;
-                base.Hide();
                 Transition.run(this, "Opacity", 1.0, new TransitionType_EaseInEaseOut(220));
             }
             catch (Exception)
@@ -169,8 +169,9 @@ namespace ELDETEC.Apps.CamStudio.Views
 
         private void Countdown_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing by hand cancels the recording.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // Closing by hand cancels the recording. Mono also gives UserClosing when the count
+            // ends the dialog, so the OK set then is kept.
+            if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK)
             {
                 DialogResult = DialogResult.Cancel;
             }
