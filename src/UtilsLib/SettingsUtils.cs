@@ -17,7 +17,7 @@ namespace UtilsLib
     {
         public static string ReadSetting(string key, string defaultValue)
         {
-            return ConfigurationManager.AppSettings[key] ?? defaultValue;
+            return OpenConfiguration().AppSettings.Settings[key]?.Value ?? defaultValue;
         }
 
         public static bool ReadSetting(string key, bool defaultValue)
@@ -40,11 +40,7 @@ namespace UtilsLib
         /// </summary>
         public static void SaveSetting(string key, string value)
         {
-            var map = new ExeConfigurationFileMap
-            {
-                ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
-            };
-            var config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            var config = OpenConfiguration();
             var settings = config.AppSettings.Settings;
 
             if (settings[key] == null)
@@ -57,7 +53,6 @@ namespace UtilsLib
             }
 
             config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
         }
 
         public static void SaveSetting(string key, bool value)
@@ -68,6 +63,18 @@ namespace UtilsLib
         public static void SaveSetting(string key, int value)
         {
             SaveSetting(key, value.ToString());
+        }
+
+        /// <summary>
+        /// Opened anew on every call, so each read sees what was saved before it.
+        /// </summary>
+        private static Configuration OpenConfiguration()
+        {
+            var map = new ExeConfigurationFileMap
+            {
+                ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+            };
+            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
         }
     }
 }
