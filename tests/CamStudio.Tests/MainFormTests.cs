@@ -179,6 +179,30 @@ namespace ELDETEC.Apps.CamStudio.Tests
         }
 
         [Fact]
+        public void RecordingThatCannotBeWrittenIsShownAndEnds()
+        {
+            Click("btnStartRecording");
+            Directory.Delete(Path.Combine(_folder, "Recordings"));
+            string shown = null;
+            using (var closer = new Timer { Interval = 300 })
+            {
+                closer.Tick += delegate
+                {
+                    closer.Stop();
+                    var box = Application.OpenForms.OfType<Form>().Last(form => form.Visible);
+                    shown = box.Text;
+                    Send(box, WM_CLOSE);
+                };
+                closer.Start();
+                Click("btnStopRecording");
+            }
+
+            Assert.Equal(_main.Text, shown);
+            Assert.Equal(RecorderStatus.Idle, _main.recorder.Status);
+            Assert.True(Find<Button>(_main, "btnStartRecording").Enabled);
+        }
+
+        [Fact]
         public void CaptureAreaRecordsTheTypedSizeWithItsOwnButtons()
         {
             MainForm.Settings.NeedCaptureArea = true;
