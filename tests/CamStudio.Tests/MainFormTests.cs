@@ -216,6 +216,7 @@ namespace ELDETEC.Apps.CamStudio.Tests
             area.txtHeight.Text = "600";
             Send(area.txtHeight, WM_KEYDOWN, Keys.Return);
             Assert.Equal(new Size(810, 655), area.Size);
+            Assert.Equal(new Rectangle(10, 10, 790, 635), area.pnlRecordingArea.Bounds);
 
             area.btnStartRecording.PerformClick();
             Assert.Equal(RecorderStatus.Recording, _main.recorder.Status);

@@ -371,8 +371,9 @@ namespace ELDETEC.Apps.CamStudio.Views {
             // 
             // pnlRecordingArea
             // 
-            this.pnlRecordingArea.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.pnlRecordingArea.AutoSize = true;
+            this.pnlRecordingArea.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.pnlRecordingArea.BackColor = System.Drawing.SystemColors.Desktop;
             this.pnlRecordingArea.Controls.Add(this.panel2);
             this.pnlRecordingArea.Controls.Add(this.panel1);
