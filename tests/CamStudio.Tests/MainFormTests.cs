@@ -151,16 +151,14 @@ namespace ELDETEC.Apps.CamStudio.Tests
         }
 
         [Fact]
-        public void StartPauseAndStopRecordTheScreenInsideAFrame()
+        public void StartPauseAndStopRecordTheWholeScreenWithoutAFrame()
         {
             Click("btnStartRecording");
 
             Assert.Equal(RecorderStatus.Recording, _main.recorder.Status);
             Assert.False(Find<Button>(_main, "btnStartRecording").Enabled);
             Assert.True(_main.btnPauseRecording.Enabled && _main.btnStopRecording.Enabled);
-            var frame = OpenForm<CaptureFrameForm>();
-            var opening = frame.Controls[0].Bounds;
-            Assert.Equal(Screen.PrimaryScreen.Bounds, new Rectangle(frame.Left + opening.Left, frame.Top + opening.Top, opening.Width, opening.Height));
+            Assert.DoesNotContain(Application.OpenForms.OfType<CaptureFrameForm>(), form => form.Visible);
 
             Click("btnPauseRecording");
             Assert.Equal(RecorderStatus.Paused, _main.recorder.Status);
@@ -171,7 +169,6 @@ namespace ELDETEC.Apps.CamStudio.Tests
             Assert.Equal(RecorderStatus.Idle, _main.recorder.Status);
             Assert.True(Find<Button>(_main, "btnStartRecording").Enabled);
             Assert.False(_main.btnPauseRecording.Enabled || _main.btnStopRecording.Enabled);
-            Assert.DoesNotContain(Application.OpenForms.OfType<CaptureFrameForm>(), form => form.Visible);
             using (var image = Image.FromFile(Files("Recordings").Single()))
             {
                 Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
@@ -221,11 +218,15 @@ namespace ELDETEC.Apps.CamStudio.Tests
             area.btnStartRecording.PerformClick();
             Assert.Equal(RecorderStatus.Recording, _main.recorder.Status);
             Assert.False(area.btnStartRecording.Enabled);
+            var frame = OpenForm<CaptureFrameForm>();
+            var opening = frame.Controls[0].Bounds;
+            Assert.Equal(new Rectangle(area.Left + 5, area.Top + 5, 800, 600), new Rectangle(frame.Left + opening.Left, frame.Top + opening.Top, opening.Width, opening.Height));
             area.btnPauseRecording.PerformClick();
             Assert.Equal(RecorderStatus.Paused, _main.recorder.Status);
             area.btnStopRecording.PerformClick();
 
             Assert.Equal(RecorderStatus.Idle, _main.recorder.Status);
+            Assert.DoesNotContain(Application.OpenForms.OfType<CaptureFrameForm>(), form => form.Visible);
             using (var image = Image.FromFile(Files("Recordings").Single()))
             {
                 Assert.Equal(new Size(800, 600), image.Size);

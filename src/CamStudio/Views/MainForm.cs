@@ -88,10 +88,18 @@ namespace ELDETEC.Apps.CamStudio.Views
             recorder.RightClickColor = Settings.MouseRColor;
             recorder.Record(path, bounds);
 
+            // Around the whole screen the frame would lie off the screen, and under Mono would
+            // only take the clicks meant for the windows below it.
+            if (!_captureArea.Visible)
+            {
+                return;
+            }
+
             // The frame's see-through panel is anchored on all sides, so sizing the frame by the
             // panel's margins lays the panel over the recorded rectangle. Mono honours no
             // transparency key, so the panel is hidden and cut out of the frame's region, which
-            // Mono takes only before the frame is shown and leaves unpainted, not click-through.
+            // Mono takes only before the frame is shown and leaves unpainted, not click-through:
+            // the capture area is brought back above it, so that its buttons take the clicks.
             _captureFrame = new CaptureFrameForm { StartPosition = FormStartPosition.Manual };
             var opening = _captureFrame.Controls[0];
             _captureFrame.Bounds = new Rectangle(
@@ -104,6 +112,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             _captureFrame.Region = frame;
             opening.Visible = false;
             _captureFrame.Show();
+            _captureArea.BringToFront();
         }
 
         /// <summary>
