@@ -127,6 +127,19 @@ namespace ELDETEC.Apps.CamStudio.Tests
 
             Find<TextBox>(window, "txtCountdownFrom").Text = "3";
             Find<CheckBox>(window, "chkShowPreparationWindow").Checked = true;
+            // Text that is not a whole number in either number box saves nothing and keeps the
+            // window open.
+            foreach (var name in new[] { "txtCountdownFrom", "txtSSEverySecond" })
+            {
+                var box = Find<TextBox>(window, name);
+                var text = box.Text;
+                box.Text = "x";
+                Find<Button>(window, "btnSaveSettings").PerformClick();
+                Assert.True(window.Visible);
+                Assert.False(MainForm.Settings.NeedCountdown);
+                box.Text = text;
+            }
+
             Find<Panel>(window, "pnlChooseMouseRightClickColor").BackColor = Color.FromArgb(1, 2, 3);
             // A key pressed in a hotkey box becomes its hotkey.
             Send(Find<TextBox>(window, "txtStopHotkey"), WM_KEYDOWN, Keys.F8);
@@ -214,6 +227,9 @@ namespace ELDETEC.Apps.CamStudio.Tests
             Send(area.txtHeight, WM_KEYDOWN, Keys.Return);
             Assert.Equal(new Size(810, 655), area.Size);
             Assert.Equal(new Rectangle(10, 10, 790, 635), area.pnlRecordingArea.Bounds);
+            area.txtWidth.Text = "";
+            Send(area.txtWidth, WM_KEYDOWN, Keys.Return);
+            Assert.Equal(new Size(810, 655), area.Size);
 
             area.btnStartRecording.PerformClick();
             Assert.Equal(RecorderStatus.Recording, _main.recorder.Status);

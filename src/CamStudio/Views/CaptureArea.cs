@@ -72,8 +72,9 @@ namespace ELDETEC.Apps.CamStudio.Views {
                         // WM_NCHITTEST: returning a border code makes Windows run its own edge
                         // resize on this borderless form.
                         case 0x84:
-                            // Screen coordinates are packed as low word X, high word Y.
-                            int x = m.LParam.ToInt32() & 0xFFFF;
+                            // Screen coordinates are packed as signed low word X, high word Y, so a
+                            // screen left of the primary one gives a negative X.
+                            int x = (short)(m.LParam.ToInt32() & 0xFFFF);
                             int y = m.LParam.ToInt32() >> 16;
                             var result = 0;
                             var grip = 0;
@@ -217,10 +218,9 @@ namespace ELDETEC.Apps.CamStudio.Views {
         private void txtWidthAndHeight_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e) {
             if (e.KeyCode == Keys.Return) {
                 if (MainForm.Instance.recorder.Status != RecorderStatus.Recording) {
-                    // Both boxes must hold integer text; Convert.ToInt32 throws FormatException on
-                    // anything else.
-                    int width = Convert.ToInt32(txtWidth.Text);
-                    int height = Convert.ToInt32(txtHeight.Text);
+                    // Both boxes must hold integer text; anything else leaves the size as it is.
+                    if (!int.TryParse(txtWidth.Text, out int width) || !int.TryParse(txtHeight.Text, out int height))
+                        return;
                     SetAreaSize(new Size(width, height));
 
                     // Keep the caret at the end after Return.

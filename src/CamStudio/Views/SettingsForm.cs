@@ -76,8 +76,8 @@ namespace ELDETEC.Apps.CamStudio.Views
         }
 
         /// <summary>
-        /// Load fires once, before the first show. Closing only hides the form, so later opens keep
-        /// whatever the controls last held rather than reloading from settings.
+        /// Load fires once, before the first show. Closing only hides the form, so Cancel and a
+        /// close by the user run this again to drop edits that were not saved.
         /// </summary>
         private void Settings_Load(object sender, EventArgs e)
         {
@@ -113,19 +113,23 @@ namespace ELDETEC.Apps.CamStudio.Views
         private void btnSaveSettings_Click(object sender, EventArgs e)
         {
             CamStudioSettings settings = MainForm.Settings;
+            // Both numbers are read first, so text that is not a whole number in either box
+            // changes no setting and leaves the form open.
+            if (!int.TryParse(this.txtCountdownFrom.Text, out int countdownFrom)
+                || !int.TryParse(this.txtSSEverySecond.Text, out int screenshotSeconds))
+            {
+                return;
+            }
+
             settings.StorageFolder = this.txtRecordingsFolder.Text;
             settings.NeedCountdown = this.chkShowPreparationWindow.Checked;
-            // A non-numeric countdown throws here, with StorageFolder and NeedCountdown already
-            // changed on the shared settings object.
-            settings.CountdownFrom = Convert.ToInt32(this.txtCountdownFrom.Text);
+            settings.CountdownFrom = countdownFrom;
             settings.PlayHotkey = HotkeyListener.Convert(this.txtPlayPauseHoktey.Text);
             settings.StopHotkey = HotkeyListener.Convert(this.txtStopHotkey.Text);
             settings.ScreenshotHotkey = HotkeyListener.Convert(this.txtScreenshotHotkey.Text);
             settings.ScreenshotFolder = this.txtScreenshotsFolder.Text;
-            // Seconds go back to milliseconds, so 30 becomes 30000. Text that is not a whole
-            // number throws here, after the earlier fields are already written to the shared
-            // settings object and before Save runs.
-            settings.ScreenshotAutoTimer = Convert.ToInt32(this.txtSSEverySecond.Text) * 1000;
+            // Seconds go back to milliseconds, so 30 becomes 30000.
+            settings.ScreenshotAutoTimer = screenshotSeconds * 1000;
             settings.ScreenshotEnable = this.chkSSEverySecond.Checked;
             settings.MouseColor = this.pnlChooseMouseClickColor.BackColor;
             settings.MouseRColor = this.pnlChooseMouseRightClickColor.BackColor;
@@ -140,11 +144,12 @@ namespace ELDETEC.Apps.CamStudio.Views
         }
 
         /// <summary>
-        /// Controls are not reset here, so edits left after Cancel are still shown the next time
-        /// the form opens.
+        /// Controls are loaded again from the settings, so edits dropped by Cancel are not shown
+        /// the next time the form opens.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            this.Settings_Load(sender, e);
             this.Hide();
         }
 
@@ -163,7 +168,7 @@ namespace ELDETEC.Apps.CamStudio.Views
         private void pbSelectSSFolder_Click(object sender, EventArgs e)
         {
             this._betterFolderBrowser.Title = "Select your preferred folder for saving screenshots...";
-            this._betterFolderBrowser.RootFolder = this.txtRecordingsFolder.Text;
+            this._betterFolderBrowser.RootFolder = this.txtScreenshotsFolder.Text;
             if (this._betterFolderBrowser.ShowDialog() == DialogResult.OK)
             {
                 this.txtScreenshotsFolder.Text = this._betterFolderBrowser.SelectedFolder + "\\";
@@ -225,14 +230,15 @@ namespace ELDETEC.Apps.CamStudio.Views
         }
 
         /// <summary>
-        /// A user close is cancelled and the form only hides, so the instance can be shown again.
-        /// Other close reasons, such as app exit, are let through.
+        /// A user close is cancelled and the form only hides, as on Cancel, so the instance can be
+        /// shown again. Other close reasons, such as app exit, are let through.
         /// </summary>
         private void SettingsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
+                this.Settings_Load(sender, e);
                 this.Hide();
             }
         }
