@@ -127,16 +127,20 @@ namespace ELDETEC.Apps.CamStudio.Tests
 
             Find<TextBox>(window, "txtCountdownFrom").Text = "3";
             Find<CheckBox>(window, "chkShowPreparationWindow").Checked = true;
-            // Text that is not a whole number in either number box saves nothing and keeps the
-            // window open.
+            // Text that is not a whole number from 1 up in either number box saves nothing and
+            // keeps the window open.
             foreach (var name in new[] { "txtCountdownFrom", "txtSSEverySecond" })
             {
                 var box = Find<TextBox>(window, name);
                 var text = box.Text;
-                box.Text = "x";
-                Find<Button>(window, "btnSaveSettings").PerformClick();
-                Assert.True(window.Visible);
-                Assert.False(MainForm.Settings.NeedCountdown);
+                foreach (var wrong in new[] { "x", "0" })
+                {
+                    box.Text = wrong;
+                    Find<Button>(window, "btnSaveSettings").PerformClick();
+                    Assert.True(window.Visible);
+                    Assert.False(MainForm.Settings.NeedCountdown);
+                }
+
                 box.Text = text;
             }
 

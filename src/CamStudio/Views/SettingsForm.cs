@@ -113,10 +113,11 @@ namespace ELDETEC.Apps.CamStudio.Views
         private void btnSaveSettings_Click(object sender, EventArgs e)
         {
             CamStudioSettings settings = MainForm.Settings;
-            // Both numbers are read first, so text that is not a whole number in either box
-            // changes no setting and leaves the form open.
-            if (!int.TryParse(this.txtCountdownFrom.Text, out int countdownFrom)
-                || !int.TryParse(this.txtSSEverySecond.Text, out int screenshotSeconds))
+            // Both numbers are read first, so a box that holds no whole number from 1 up changes
+            // no setting and leaves the form open. A count from 0 would never reach 0 again, and
+            // the screenshot timer refuses an interval of 0.
+            if (!int.TryParse(this.txtCountdownFrom.Text, out int countdownFrom) || countdownFrom < 1
+                || !int.TryParse(this.txtSSEverySecond.Text, out int screenshotSeconds) || screenshotSeconds < 1)
             {
                 return;
             }
