@@ -140,12 +140,14 @@ namespace ELDETEC.Libraries.HotkeyListenerNS
 
     /// <summary>
     /// Makes a text box show the combination pressed in it, in the Hotkey text form, instead of
-    /// the characters typed.
+    /// the characters typed. Enabling a box again, as the settings window does when it reloads,
+    /// leaves it with one handler.
     /// </summary>
     public class HotkeySelector
     {
         public void Enable(TextBox textBox)
         {
+            textBox.KeyDown -= OnKeyDown;
             textBox.KeyDown += OnKeyDown;
         }
 
