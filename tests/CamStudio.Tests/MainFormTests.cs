@@ -118,7 +118,7 @@ namespace ELDETEC.Apps.CamStudio.Tests
 
             Assert.EndsWith("Recordings\\", Find<TextBox>(window, "txtRecordingsFolder").Text);
             Assert.Equal("6", Find<TextBox>(window, "txtCountdownFrom").Text);
-            Assert.Equal("Control + C", Find<TextBox>(window, "txtPlayPauseHoktey").Text);
+            Assert.Equal("Control + C", Find<TextBox>(window, "txtPlayPauseHotkey").Text);
             Assert.Equal("Shift,Control + End", Find<TextBox>(window, "txtStopHotkey").Text);
             Assert.Equal("Control + X", Find<TextBox>(window, "txtScreenshotHotkey").Text);
             Assert.Equal("30", Find<TextBox>(window, "txtSSEverySecond").Text);

@@ -20,7 +20,7 @@ namespace ELDETEC.Apps.CamStudio.Views
         private System.Windows.Forms.Label lblRecordingsFolder;
         private System.Windows.Forms.GroupBox gbOutputSettings;
         private System.Windows.Forms.GroupBox gbHotkeySettings;
-        private System.Windows.Forms.Label lblPlayPauseHoktey;
+        private System.Windows.Forms.Label lblPlayPauseHotkey;
         private System.Windows.Forms.Label lblStopHotkey;
         private System.Windows.Forms.CheckBox chkShowPreparationWindow;
         private System.Windows.Forms.CheckBox chkViewRecording;
@@ -33,7 +33,7 @@ namespace ELDETEC.Apps.CamStudio.Views
         private System.Windows.Forms.CheckBox chkPlaySound;
         private System.Windows.Forms.TextBox txtCountdownFrom;
         private System.Windows.Forms.TextBox txtRecordingsFolder;
-        private System.Windows.Forms.TextBox txtPlayPauseHoktey;
+        private System.Windows.Forms.TextBox txtPlayPauseHotkey;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.TextBox txtStopHotkey;
         private System.Windows.Forms.Panel pnlChooseMouseRightClickColor;
@@ -81,7 +81,7 @@ namespace ELDETEC.Apps.CamStudio.Views
         /// </summary>
         private void Settings_Load(object sender, EventArgs e)
         {
-            MainForm.hotkeySelector.Enable(this.txtPlayPauseHoktey);
+            MainForm.hotkeySelector.Enable(this.txtPlayPauseHotkey);
             MainForm.hotkeySelector.Enable(this.txtStopHotkey);
             MainForm.hotkeySelector.Enable(this.txtScreenshotHotkey);
 
@@ -89,7 +89,7 @@ namespace ELDETEC.Apps.CamStudio.Views
 
             this.txtRecordingsFolder.Text = settings.StorageFolder;
             this.txtCountdownFrom.Text = settings.CountdownFrom.ToString();
-            this.txtPlayPauseHoktey.Text = settings.PlayHotkey.ToString();
+            this.txtPlayPauseHotkey.Text = settings.PlayHotkey.ToString();
             this.txtStopHotkey.Text = settings.StopHotkey.ToString();
             this.txtScreenshotHotkey.Text = settings.ScreenshotHotkey.ToString();
             this.txtScreenshotsFolder.Text = settings.ScreenshotFolder.ToString();
@@ -125,7 +125,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             settings.StorageFolder = this.txtRecordingsFolder.Text;
             settings.NeedCountdown = this.chkShowPreparationWindow.Checked;
             settings.CountdownFrom = countdownFrom;
-            settings.PlayHotkey = HotkeyListener.Convert(this.txtPlayPauseHoktey.Text);
+            settings.PlayHotkey = HotkeyListener.Convert(this.txtPlayPauseHotkey.Text);
             settings.StopHotkey = HotkeyListener.Convert(this.txtStopHotkey.Text);
             settings.ScreenshotHotkey = HotkeyListener.Convert(this.txtScreenshotHotkey.Text);
             settings.ScreenshotFolder = this.txtScreenshotsFolder.Text;
@@ -281,9 +281,9 @@ namespace ELDETEC.Apps.CamStudio.Views
             this.txtRecordingsFolder = new System.Windows.Forms.TextBox();
             this.gbHotkeySettings = new System.Windows.Forms.GroupBox();
             this.txtStopHotkey = new System.Windows.Forms.TextBox();
-            this.txtPlayPauseHoktey = new System.Windows.Forms.TextBox();
+            this.txtPlayPauseHotkey = new System.Windows.Forms.TextBox();
             this.lblStopHotkey = new System.Windows.Forms.Label();
-            this.lblPlayPauseHoktey = new System.Windows.Forms.Label();
+            this.lblPlayPauseHotkey = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.pnlChooseMouseRightClickColor = new System.Windows.Forms.Panel();
             this.pnlChooseMouseClickColor = new System.Windows.Forms.Panel();
@@ -465,9 +465,9 @@ namespace ELDETEC.Apps.CamStudio.Views
             // gbHotkeySettings
             // 
             this.gbHotkeySettings.Controls.Add(this.txtStopHotkey);
-            this.gbHotkeySettings.Controls.Add(this.txtPlayPauseHoktey);
+            this.gbHotkeySettings.Controls.Add(this.txtPlayPauseHotkey);
             this.gbHotkeySettings.Controls.Add(this.lblStopHotkey);
-            this.gbHotkeySettings.Controls.Add(this.lblPlayPauseHoktey);
+            this.gbHotkeySettings.Controls.Add(this.lblPlayPauseHotkey);
             this.gbHotkeySettings.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.gbHotkeySettings.ForeColor = System.Drawing.Color.Silver;
             this.gbHotkeySettings.Location = new System.Drawing.Point(16, 245);
@@ -494,20 +494,20 @@ namespace ELDETEC.Apps.CamStudio.Views
             this.txtStopHotkey.TabIndex = 12;
             this.txtStopHotkey.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // txtPlayPauseHoktey
+            // txtPlayPauseHotkey
             // 
-            this.txtPlayPauseHoktey.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtPlayPauseHoktey.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
-            this.txtPlayPauseHoktey.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.FileSystem;
-            this.txtPlayPauseHoktey.BackColor = System.Drawing.Color.White;
-            this.txtPlayPauseHoktey.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtPlayPauseHoktey.ForeColor = System.Drawing.Color.Black;
-            this.txtPlayPauseHoktey.Location = new System.Drawing.Point(356, 33);
-            this.txtPlayPauseHoktey.Margin = new System.Windows.Forms.Padding(8);
-            this.txtPlayPauseHoktey.Name = "txtPlayPauseHoktey";
-            this.txtPlayPauseHoktey.Size = new System.Drawing.Size(491, 21);
-            this.txtPlayPauseHoktey.TabIndex = 11;
-            this.txtPlayPauseHoktey.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtPlayPauseHotkey.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtPlayPauseHotkey.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
+            this.txtPlayPauseHotkey.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.FileSystem;
+            this.txtPlayPauseHotkey.BackColor = System.Drawing.Color.White;
+            this.txtPlayPauseHotkey.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtPlayPauseHotkey.ForeColor = System.Drawing.Color.Black;
+            this.txtPlayPauseHotkey.Location = new System.Drawing.Point(356, 33);
+            this.txtPlayPauseHotkey.Margin = new System.Windows.Forms.Padding(8);
+            this.txtPlayPauseHotkey.Name = "txtPlayPauseHotkey";
+            this.txtPlayPauseHotkey.Size = new System.Drawing.Size(491, 21);
+            this.txtPlayPauseHotkey.TabIndex = 11;
+            this.txtPlayPauseHotkey.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // lblStopHotkey
             // 
@@ -520,16 +520,16 @@ namespace ELDETEC.Apps.CamStudio.Views
             this.lblStopHotkey.TabIndex = 8;
             this.lblStopHotkey.Text = "Change the Stop Hotkey:";
             // 
-            // lblPlayPauseHoktey
+            // lblPlayPauseHotkey
             // 
-            this.lblPlayPauseHoktey.AutoSize = true;
-            this.lblPlayPauseHoktey.ForeColor = System.Drawing.Color.Black;
-            this.lblPlayPauseHoktey.Location = new System.Drawing.Point(23, 33);
-            this.lblPlayPauseHoktey.Margin = new System.Windows.Forms.Padding(8, 0, 8, 0);
-            this.lblPlayPauseHoktey.Name = "lblPlayPauseHoktey";
-            this.lblPlayPauseHoktey.Size = new System.Drawing.Size(177, 15);
-            this.lblPlayPauseHoktey.TabIndex = 4;
-            this.lblPlayPauseHoktey.Text = "Change the Play/Pause Hotkey:";
+            this.lblPlayPauseHotkey.AutoSize = true;
+            this.lblPlayPauseHotkey.ForeColor = System.Drawing.Color.Black;
+            this.lblPlayPauseHotkey.Location = new System.Drawing.Point(23, 33);
+            this.lblPlayPauseHotkey.Margin = new System.Windows.Forms.Padding(8, 0, 8, 0);
+            this.lblPlayPauseHotkey.Name = "lblPlayPauseHotkey";
+            this.lblPlayPauseHotkey.Size = new System.Drawing.Size(177, 15);
+            this.lblPlayPauseHotkey.TabIndex = 4;
+            this.lblPlayPauseHotkey.Text = "Change the Play/Pause Hotkey:";
             // 
             // groupBox1
             // 
