@@ -19,7 +19,7 @@ namespace ELDETEC.Apps.CamStudio.Views
 
         private Label lblTitle;
         private Label lblInfo;
-        private Panel pblFooter;
+        private Panel pnlFooter;
         private Panel brdFooterSeparator;
         private Label lblCounter;
         private Timer timer;
@@ -193,7 +193,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(Countdown));
             lblTitle = new Label();
             lblInfo = new Label();
-            pblFooter = new Panel();
+            pnlFooter = new Panel();
             brdFooterSeparator = new Panel();
             lblCounter = new Label();
             timer = new Timer(components);
@@ -202,7 +202,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             lblStop = new Label();
             lblPlayPause = new Label();
             toolTip = new ToolTip(components);
-            pblFooter.SuspendLayout();
+            pnlFooter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)pbIcon).BeginInit();
             panel1.SuspendLayout();
             SuspendLayout();
@@ -235,18 +235,18 @@ namespace ELDETEC.Apps.CamStudio.Views
                 "Once recording has been paused or stopped, \r\na sound will be played to give you feedback that the action was successful.";
             lblInfo.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // pblFooter
+            // pnlFooter
             // 
-            pblFooter.BackColor = Color.WhiteSmoke;
-            pblFooter.Controls.Add(brdFooterSeparator);
-            pblFooter.Controls.Add(lblInfo);
-            pblFooter.Cursor = Cursors.Default;
-            pblFooter.Dock = DockStyle.Bottom;
-            pblFooter.Location = new Point(0, 277);
-            pblFooter.Margin = new Padding(8);
-            pblFooter.Name = "pblFooter";
-            pblFooter.Size = new Size(544, 70);
-            pblFooter.TabIndex = 14;
+            pnlFooter.BackColor = Color.WhiteSmoke;
+            pnlFooter.Controls.Add(brdFooterSeparator);
+            pnlFooter.Controls.Add(lblInfo);
+            pnlFooter.Cursor = Cursors.Default;
+            pnlFooter.Dock = DockStyle.Bottom;
+            pnlFooter.Location = new Point(0, 277);
+            pnlFooter.Margin = new Padding(8);
+            pnlFooter.Name = "pnlFooter";
+            pnlFooter.Size = new Size(544, 70);
+            pnlFooter.TabIndex = 14;
             // 
             // brdFooterSeparator
             // 
@@ -339,7 +339,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             ClientSize = new Size(544, 347);
             Controls.Add(panel1);
             Controls.Add(lblCounter);
-            Controls.Add(pblFooter);
+            Controls.Add(pnlFooter);
             ForeColor = Color.Black;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = (Icon)resources.GetObject("$this.Icon");
@@ -352,8 +352,8 @@ namespace ELDETEC.Apps.CamStudio.Views
             MouseDown += OnMouseDown;
             MouseMove += OnMouseMove;
             MouseUp += OnMouseUp;
-            pblFooter.ResumeLayout(false);
-            pblFooter.PerformLayout();
+            pnlFooter.ResumeLayout(false);
+            pnlFooter.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)pbIcon).EndInit();
             panel1.ResumeLayout(false);
             panel1.PerformLayout();
