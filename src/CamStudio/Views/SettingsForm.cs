@@ -154,7 +154,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             this.Hide();
         }
 
-        private void pbSelectFolder_Click(object sender, EventArgs e)
+        private void btnSelectFolder_Click(object sender, EventArgs e)
         {
             this._betterFolderBrowser.Title = "Select your preferred recordings folder...";
             this._betterFolderBrowser.RootFolder = this.txtRecordingsFolder.Text;
@@ -166,7 +166,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             }
         }
 
-        private void pbSelectSSFolder_Click(object sender, EventArgs e)
+        private void btnSelectFolderSS_Click(object sender, EventArgs e)
         {
             this._betterFolderBrowser.Title = "Select your preferred folder for saving screenshots...";
             this._betterFolderBrowser.RootFolder = this.txtScreenshotsFolder.Text;
@@ -323,7 +323,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             this.btnSelectFolder.Text = "...";
             this.toolTip.SetToolTip(this.btnSelectFolder, "Show folder selection dialog");
             this.btnSelectFolder.UseVisualStyleBackColor = true;
-            this.btnSelectFolder.Click += new System.EventHandler(this.pbSelectFolder_Click);
+            this.btnSelectFolder.Click += new System.EventHandler(this.btnSelectFolder_Click);
             // 
             // btnSelectFolderSS
             // 
@@ -337,7 +337,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             this.btnSelectFolderSS.Text = "...";
             this.toolTip.SetToolTip(this.btnSelectFolderSS, "Show folder selection dialog");
             this.btnSelectFolderSS.UseVisualStyleBackColor = true;
-            this.btnSelectFolderSS.Click += new System.EventHandler(this.pbSelectSSFolder_Click);
+            this.btnSelectFolderSS.Click += new System.EventHandler(this.btnSelectFolderSS_Click);
             // 
             // lblRecordingsFolder
             // 
