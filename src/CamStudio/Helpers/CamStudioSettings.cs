@@ -272,7 +272,7 @@ namespace ELDETEC.Apps.CamStudio.Helpers
             SettingsUtils.SaveSetting(PLAY_HOTKEY, PlayHotkey.ToString());
             SettingsUtils.SaveSetting(STOP_HOTKEY, StopHotkey.ToString());
 
-            SettingsUtils.SaveSetting(SCREENSHOT_FOLDER, ScreenshotFolder.ToString());
+            SettingsUtils.SaveSetting(SCREENSHOT_FOLDER, ScreenshotFolder);
             SettingsUtils.SaveSetting(SCREENSHOT_HOTKEY, ScreenshotHotkey.ToString());
             SettingsUtils.SaveSetting(SCREENSHOT_AUTOTIMER, ScreenshotAutoTimer);
             SettingsUtils.SaveSetting(SCREENSHOT_ENABLE, ScreenshotEnable);

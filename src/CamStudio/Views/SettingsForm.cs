@@ -92,12 +92,12 @@ namespace ELDETEC.Apps.CamStudio.Views
             this.txtPlayPauseHotkey.Text = settings.PlayHotkey.ToString();
             this.txtStopHotkey.Text = settings.StopHotkey.ToString();
             this.txtScreenshotHotkey.Text = settings.ScreenshotHotkey.ToString();
-            this.txtScreenshotsFolder.Text = settings.ScreenshotFolder.ToString();
+            this.txtScreenshotsFolder.Text = settings.ScreenshotFolder;
             // ScreenshotAutoTimer holds milliseconds but the box shows whole seconds. Integer
             // division truncates, so 30000 shows as "30" and 1500 as "1", which saves back as
             // 1000.
             this.txtSSEverySecond.Text
-                = Convert.ToString(Convert.ToInt32(settings.ScreenshotAutoTimer.ToString()) / 1000);
+                = (settings.ScreenshotAutoTimer / 1000).ToString();
             this.chkSSEverySecond.Checked = settings.ScreenshotEnable;
             this.pnlChooseMouseClickColor.BackColor = settings.MouseColor;
             this.pnlChooseMouseRightClickColor.BackColor = settings.MouseRColor;
