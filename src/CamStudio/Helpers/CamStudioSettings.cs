@@ -66,7 +66,7 @@ namespace ELDETEC.Apps.CamStudio.Helpers
         // Mouse click detection color
         private const string MOUSE_COLOR = "Mouse Click Detection Color";
         // Mouse right click detection color
-        private const string MOUSE_L_COLOR = "Mouse Click Right-Click Detection Color";
+        private const string MOUSE_R_COLOR = "Mouse Click Right-Click Detection Color";
 
         // Update version check URL
         private const string VERSION_URL = "Version";
@@ -109,9 +109,9 @@ namespace ELDETEC.Apps.CamStudio.Helpers
         private static readonly Color DEFAULT_MOUSE_COLOR = Color.DodgerBlue;
         /// <summary>
         /// Default for the right-click colour, which MouseRColor uses and which is saved under the
-        /// MOUSE_L_COLOR key.
+        /// MOUSE_R_COLOR key.
         /// </summary>
-        private static readonly Color DEFAULT_MOUSE_L_COLOR = Color.Gold;
+        private static readonly Color DEFAULT_MOUSE_R_COLOR = Color.Gold;
         private const string DEFAULT_VERSION_URL = "https://downloads.example/vsnupd4t3/AssemblyInfo.cs";
         private const string DEFAULT_DOWNLOAD_URL = "https://downloads.example";
 
@@ -201,7 +201,7 @@ namespace ELDETEC.Apps.CamStudio.Helpers
         /// <summary>
         /// Mouse right click colour
         /// </summary>
-        public Color MouseRColor { get; set; } = DEFAULT_MOUSE_L_COLOR;
+        public Color MouseRColor { get; set; } = DEFAULT_MOUSE_R_COLOR;
 
         /// <summary>
         /// Update version check URL
@@ -245,7 +245,7 @@ namespace ELDETEC.Apps.CamStudio.Helpers
             // The default is turned into text first because ReadSetting works on the stored string
             // form. FromHtml then turns that text back into a Color.
             MouseColor = ColorTranslator.FromHtml(SettingsUtils.ReadSetting(MOUSE_COLOR, ColorTranslator.ToHtml(DEFAULT_MOUSE_COLOR)));
-            MouseRColor = ColorTranslator.FromHtml(SettingsUtils.ReadSetting(MOUSE_L_COLOR, ColorTranslator.ToHtml(DEFAULT_MOUSE_L_COLOR)));
+            MouseRColor = ColorTranslator.FromHtml(SettingsUtils.ReadSetting(MOUSE_R_COLOR, ColorTranslator.ToHtml(DEFAULT_MOUSE_R_COLOR)));
             VersionURL = SettingsUtils.ReadSetting(VERSION_URL, DEFAULT_VERSION_URL);
             DownloadURL = SettingsUtils.ReadSetting(DOWNLOAD_URL, DEFAULT_DOWNLOAD_URL);
 
@@ -282,7 +282,7 @@ namespace ELDETEC.Apps.CamStudio.Helpers
             // ToHtml writes a known colour such as DodgerBlue by name rather than as a hex value,
             // and FromHtml accepts both forms.
             SettingsUtils.SaveSetting(MOUSE_COLOR, ColorTranslator.ToHtml(MouseColor));
-            SettingsUtils.SaveSetting(MOUSE_L_COLOR, ColorTranslator.ToHtml(MouseRColor));
+            SettingsUtils.SaveSetting(MOUSE_R_COLOR, ColorTranslator.ToHtml(MouseRColor));
 
             Logger.Trace("CamStudioSettings saved.");
         }
