@@ -76,20 +76,18 @@ namespace ELDETEC.Apps.CamStudio.Views {
                             // screen left of the primary one gives a negative X.
                             int x = (short)(m.LParam.ToInt32() & 0xFFFF);
                             int y = m.LParam.ToInt32() >> 16;
-                            var result = 0;
-                            var grip = 0;
 
                             Point pt = PointToClient(new Point(x, y));
 
                             // Each axis is coded 2 for the near edge and 1 for the far edge,
                             // within 5 px of the client edge, and 0 otherwise.
-                            grip = pt.Y < 5 ? 2 : pt.Y > ClientSize.Height - 5 ? 1 : 0;
-                            result = pt.X < 5 ? 2 : pt.X > ClientSize.Width - 5 ? 1 : 0;
+                            var vertical = pt.Y < 5 ? 2 : pt.Y > ClientSize.Height - 5 ? 1 : 0;
+                            var horizontal = pt.X < 5 ? 2 : pt.X > ClientSize.Width - 5 ? 1 : 0;
 
                             // The vertical code is shifted two bits and added to the horizontal
                             // one: top-left is 2 + 8 = 10, bottom-right is 1 + 4 = 5. The interior
                             // (0) falls through to default handling.
-                            switch (result + (grip << 2)) {
+                            switch (horizontal + (vertical << 2)) {
                                 case 10:
                                     m.Result = (System.IntPtr)HTTOPLEFT;
                                     return;
