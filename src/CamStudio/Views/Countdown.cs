@@ -39,14 +39,14 @@ namespace ELDETEC.Apps.CamStudio.Views
         /// These members hide Form's rather than override it, so the fade applies only through a
         /// Countdown reference.
         /// </summary>
-        public void Show()
+        public new void Show()
         {
             Opacity = 0;
             base.Show();
             Transition.run(this, "Opacity", 1.0, new TransitionType_EaseInEaseOut(220));
         }
 
-        public DialogResult ShowDialog()
+        public new DialogResult ShowDialog()
         {
             try
             {
@@ -63,7 +63,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             return base.ShowDialog();
         }
 
-        public void Hide()
+        public new void Hide()
         {
             var t = new Transition(new TransitionType_EaseInEaseOut(220));
             t.add(this, "Opacity", 0.0);
@@ -72,7 +72,7 @@ namespace ELDETEC.Apps.CamStudio.Views
             t.TransitionCompletedEvent += delegate { base.Hide(); };
         }
 
-        public void Close()
+        public new void Close()
         {
             try
             {
